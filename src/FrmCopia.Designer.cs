@@ -96,7 +96,7 @@ namespace IPviaEmailClient
 
       cmbDrivers.SelectedIndex = 0;
 
-      if (Global.LinguaLocale() == Global.Linguaggio.Italiano)
+      if (Global.LinguaLocale() == Global.enLingua.Italiano)
       {
         Text = "Copia di IP via Email Client - Portatile";
         lblTitolo.Text = "Selezionare la cartella dell'unità di memoria per il trasferimento del programma.";

@@ -61,7 +61,7 @@ namespace IPviaEmailClient {
         /// <param name="e">Parametri dell'evento</param>
         private void FrmMain_Load(object sender, EventArgs e) {
             #region Gestione lingua
-            if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {                
+            if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {                
                 String clave = "4lf4b3t4-220";
                 CriptaPassword(clave);
 
@@ -158,7 +158,7 @@ namespace IPviaEmailClient {
 
         private void PopolaCampi() {
             if (_sIP == "Connessione assente") {
-                if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+                if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                     txtRisultati.Text = " Connessione assente o" + Global.NewRow + " server non raggiungibile.";
                 }else{
                     txtRisultati.Text = " No connection or" + Global.NewRow + " server not reachable.";
@@ -166,7 +166,7 @@ namespace IPviaEmailClient {
                 return;
             }
             if (_sIP == "missing") {
-                if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+                if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                     txtRisultati.Text = " User Id non trovata" + Global.NewRow + " o password errata.";
                 }else{
                     txtRisultati.Text = " User Id not found" + Global.NewRow + " or password wrong.";
@@ -174,7 +174,7 @@ namespace IPviaEmailClient {
                 return;
             }            
 
-            if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+            if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                 #region Italiano
                 if (_sFlagClient.Trim().ToLower() == "false") {
                     txtRisultati.Text = "Servizio non avviato in IP via Email dall'utente.";
@@ -247,7 +247,7 @@ namespace IPviaEmailClient {
             btnEnter.Visible = false;
             pctProgress.Visible = true;
 
-            if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+            if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                 txtRisultati.Text = " Ricerca in corso...";
             }else{
                 txtRisultati.Text = "Searching in progress...";
@@ -277,7 +277,7 @@ namespace IPviaEmailClient {
 
         private void backgroundWorkerLeggiIPSulServer_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             if(DateTime.Compare(General.DataInRemoto, General.DataScadenzaSottoscrizione) > 0) {
-                if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+                if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                     txtRisultati.Text = "Sottoscrizione ai servizi supplementari scaduta.";
                 } else {
                     txtRisultati.Text = "Subscription to supplemental services has expired.";
@@ -285,7 +285,7 @@ namespace IPviaEmailClient {
 
                 // Controllo scadenza periodo di prova servizi
                 if (DateTime.Compare(General.DataInRemoto, General.DataInizioProvaServizi.AddMonths(2)) > 0) {
-                    if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+                    if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                         txtRisultati.Text = "Periodo di prova dei servizi scaduto.";
                     } else {
                         txtRisultati.Text = "Trial period of additional services expired.";
@@ -417,7 +417,7 @@ namespace IPviaEmailClient {
                     writer.WriteLine(sContent);
                 }
                                 
-                if (Global.LinguaLocale().Equals(Global.eLinguaApplicazione.Italiano)) {
+                if (Global.LinguaLocale().Equals(Global.enLingua.Italiano)) {
                     txtRisultati.Text = "Password e User Id salvati con esito positivo.";
                 }else{
                     txtRisultati.Text = "Username and password saved successfully.";
