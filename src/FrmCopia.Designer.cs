@@ -165,12 +165,12 @@ namespace IPviaEmailClient
         String strFileApplicazione = strCurPath + "\\IPviaEmailClient.exe";
         System.IO.File.Copy(strFileApplicazione, currentFolderPath + "\\IPviaEmailClient.exe", true);
 
-        String strFileDato = strCurPath + "\\IPviaEmailClient.dat";
+        String strFileDato = strCurPath + "\\ipviaemailclient.dat";
         if ( System.IO.File.Exists(strFileDato))
-          System.IO.File.Copy(strFileDato, currentFolderPath + "\\IPviaEmailClient.dat", true);
+          System.IO.File.Copy(strFileDato, currentFolderPath + "\\ipviaemailclient.dat", true);
 
         if (System.IO.File.Exists(strFileDato))
-          System.IO.File.Copy(strCurPath + "\\IPviaEmailClient.pas", currentFolderPath + "\\IPviaEmailClient.pas", true);
+          System.IO.File.Copy(strCurPath + "\\ipviaemailclient.pas", currentFolderPath + "\\ipviaemailclient.pas", true);
 
         lblRisultato.Text = "IP via Email Client salvato con esito positivo.";
         lblRisultato.Visible = true;

@@ -116,6 +116,8 @@ namespace IPviaEmailClient
             DataInRemoto = DateTime.MinValue;
             DataIscrizione = DateTime.MinValue;
             DataOffsetApp = DateTime.MinValue;
+            DataScadenzaSottoscrizione = DateTime.MinValue;
+            DataInizioProvaServizi = DateTime.MinValue;
 
             WebClient client = new WebClient();
             UTF8Encoding utf8Dec = new UTF8Encoding();
