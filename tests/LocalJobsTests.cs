@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,6 +37,7 @@ namespace IPviaEmailClient.Tests
             Directory.CreateDirectory(Path.Combine(target, "sub"));
             string folder = null;
             bool copied = false;
+            Process copiedProgram = null;
             try
             {
                 using (var main = Ui.OpenMain())
@@ -58,9 +60,15 @@ namespace IPviaEmailClient.Tests
                 Assert.True(copied);
                 foreach (string name in new[] { "IPviaEmailClient.exe", "ipviaemailclient.dat", "ipviaemailclient.pas" })
                     Assert.True(File.Exists(Path.Combine(target, name)), name);
+
+                copiedProgram = Process.Start(new ProcessStartInfo("mono", "IPviaEmailClient.exe") { WorkingDirectory = target, UseShellExecute = false });
+                Assert.False(copiedProgram.WaitForExit(5000), "the copied program ended at once");
             }
             finally
             {
+                if (copiedProgram != null && !copiedProgram.HasExited)
+                    copiedProgram.Kill();
+                copiedProgram?.WaitForExit();
                 Directory.Delete(target, true);
                 File.Delete(Dat);
                 File.Delete(Pas);
