@@ -150,6 +150,9 @@ namespace IPviaEmailClient
 
     private void btnUpFolder_Click(object sender, EventArgs e)
     {
+      if (null == currentFolderPath)
+        return;
+
       System.IO.FileInfo folderInfo = new System.IO.FileInfo(currentFolderPath);
       String folderFullName = folderInfo.DirectoryName;
       DisplayFolderList(folderFullName);
@@ -160,6 +163,9 @@ namespace IPviaEmailClient
       String strCurPath = Application.StartupPath;
       lblRisultato.Visible = false;
 
+      if (null == currentFolderPath)
+        return;
+
       try
       {
         String strFileApplicazione = strCurPath + "\\IPviaEmailClient.exe";
@@ -169,7 +175,7 @@ namespace IPviaEmailClient
         if ( System.IO.File.Exists(strFileDato))
           System.IO.File.Copy(strFileDato, currentFolderPath + "\\ipviaemailclient.dat", true);
 
-        if (System.IO.File.Exists(strFileDato))
+        if (System.IO.File.Exists(strCurPath + "\\ipviaemailclient.pas"))
           System.IO.File.Copy(strCurPath + "\\ipviaemailclient.pas", currentFolderPath + "\\ipviaemailclient.pas", true);
 
         lblRisultato.Text = "IP via Email Client salvato con esito positivo.";

@@ -127,8 +127,8 @@ namespace IPviaEmailClient
             try
             {
                 // Esegue la richiesta e ne cattura I valori passati da server
-                string query = utf8Dec.GetString(client.DownloadData(DecriptaStringa(Resources.ipviaemailclient) + UserId
-                                                                 + "&password=" + Password));
+                string query = utf8Dec.GetString(client.DownloadData(DecriptaStringa(Resources.ipviaemailclient) + Uri.EscapeDataString(UserId)
+                                                                 + "&password=" + Uri.EscapeDataString(Password)));
 
                 string[] ret = query.Split('\r');
 
@@ -251,6 +251,10 @@ namespace IPviaEmailClient
             catch (PingException)
             {
                 return false;
+            }
+            finally
+            {
+                ping.Dispose();
             }
         }
     }

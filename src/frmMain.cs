@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 
 namespace IPviaEmailClient {
     /// <summary>
@@ -144,13 +145,16 @@ namespace IPviaEmailClient {
         /// <param name="e">Parametri dell'evento</param>
         private void FrmMain_Paint(object sender, PaintEventArgs e) {
             // per titolo
-            e.Graphics.DrawRectangle(new Pen(Color.PaleGoldenrod, 80), new Rectangle(0, 0, this.Width - 1, this.Height / 7));
+            using (Pen penTitolo = new Pen(Color.PaleGoldenrod, 80)) {
+                e.Graphics.DrawRectangle(penTitolo, new Rectangle(0, 0, this.Width - 1, this.Height / 7));
+            }
             // per bordo esterno
-            e.Graphics.DrawRectangle(new Pen(Color.Gold), new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+            using (Pen penBordo = new Pen(Color.Gold)) {
+                e.Graphics.DrawRectangle(penBordo, new Rectangle(0, 0, this.Width - 1, this.Height - 1));
+            }
         }
 
         private void txtPassword_KeyDown(object sender, KeyEventArgs e) {
-            _blnPasswordIsInvalid = false;            
             if (e.KeyCode == Keys.Return) {
                 btnEnter_Click(null, null);
             }
@@ -239,7 +243,7 @@ namespace IPviaEmailClient {
         }
 
         private void btnEnter_Click(object sender, EventArgs e) {
-            if (_blnPasswordIsInvalid || IsPasswordTooShort()) { return; }
+            if (_blnPasswordIsInvalid || IsPasswordTooShort() || backgroundWorkerLeggiIPSulServer.IsBusy) { return; }
             
             _crs = Cursor.Current;
             this.Cursor = Cursors.WaitCursor;
@@ -309,6 +313,7 @@ namespace IPviaEmailClient {
 
         private void txtPassword_TextChanged(object sender, EventArgs e) {
             errorProviderMain.Clear();
+            _blnPasswordIsInvalid = txtPassword.Text.Any(c => c > 'z' || c < '+');
         }
 
         private void txtPassword_KeyPress(object sender, KeyPressEventArgs e) {
@@ -450,7 +455,7 @@ namespace IPviaEmailClient {
                                 _sCaptionMsgBoxErroreInCaricaDati,
                                 MessageBoxButtons.OKCancel,
                                 MessageBoxIcon.Warning);
-                return s;
+                return "";
             }
         }
         #endregion

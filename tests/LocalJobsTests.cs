@@ -36,11 +36,12 @@ namespace IPviaEmailClient.Tests
             string target = Path.Combine(Path.GetTempPath(), "ipvia-copy-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(target, "sub"));
             string folder = null;
-            bool copied = false;
+            bool copied = false, copiedWithoutPas = false;
             Process copiedProgram = null;
             try
             {
                 using (var main = Ui.OpenMain())
+                using (Ui.CloseWhenShown<Form>(box => { }, "MessageBoxForm"))
                 using (Ui.CloseWhenShown<FrmCopia>(copy =>
                 {
                     var drives = Ui.Find<ComboBox>(copy, "cmbDrivers");
@@ -52,12 +53,16 @@ namespace IPviaEmailClient.Tests
                     folder = Ui.Find<TextBox>(copy, "textBoxFolder").Text;
                     Ui.Find<Button>(copy, "btnCopia").PerformClick();
                     copied = Ui.Find<Label>(copy, "lblRisultato").Visible;
+                    File.Delete(Pas);
+                    Ui.Find<Button>(copy, "btnCopia").PerformClick();
+                    copiedWithoutPas = Ui.Find<Label>(copy, "lblRisultato").Visible;
                 }))
                 {
                     Ui.Click(Ui.Find<PictureBox>(main, "pictureBxCopy"));
                 }
                 Assert.Equal(target, folder);
                 Assert.True(copied);
+                Assert.True(copiedWithoutPas, "a copy without the .pas file reported no success");
                 foreach (string name in new[] { "IPviaEmailClient.exe", "ipviaemailclient.dat", "ipviaemailclient.pas" })
                     Assert.True(File.Exists(Path.Combine(target, name)), name);
 
@@ -72,6 +77,21 @@ namespace IPviaEmailClient.Tests
                 Directory.Delete(target, true);
                 File.Delete(Dat);
                 File.Delete(Pas);
+            }
+        }
+
+        [Fact]
+        public void CopyWithNoFolderShownCopiesNothing()
+        {
+            using (var copy = new FrmCopia())
+            using (Ui.CloseWhenShown<Form>(box => { }, "MessageBoxForm"))
+            {
+                copy.Show();
+                // as when the first drive is not ready: no folder has been shown
+                typeof(FrmCopia).GetField("currentFolderPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(copy, null);
+                Ui.Find<Button>(copy, "btnUpFolder").PerformClick();
+                Ui.Find<Button>(copy, "btnCopia").PerformClick();
+                Assert.False(Ui.Find<Label>(copy, "lblRisultato").Visible);
             }
         }
 

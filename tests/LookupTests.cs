@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -18,15 +19,16 @@ namespace IPviaEmailClient.Tests
         {
             string D(DateTime d) => d.ToString("dd/MM/yyyy HH:mm:ss");
             var now = DateTime.Now;
-            string Row(string user, string subscribed, string ip, string client, string expiry, DateTime trial) =>
-                string.Join("\t", user, "Password1", D(now.AddMonths(-6)), subscribed, D(now.AddHours(-1)), ip, "5900",
+            string Row(string user, string subscribed, string ip, string client, string expiry, DateTime trial, string password = "Password1") =>
+                string.Join("\t", user, password, D(now.AddMonths(-6)), subscribed, D(now.AddHours(-1)), ip, "5900",
                             client, "PC-" + user, expiry, D(trial)) + "\n";
             File.WriteAllText(_accounts,
                 "userid\tpassword\tregistered\tsubscribed\tip_detected\tip\tport\tclient_started\tcomputer_id\tsubscription_expiry\ttrial_start\n"
                 + Row("paid", D(now.AddMonths(-5)), "198.51.100.7", "true", D(now.AddYears(1)), now.AddMonths(-5))
                 + Row("trial", "Non iscritto", "198.51.100.8", "true", "", now.AddDays(-3))
                 + Row("over", "Non iscritto", "198.51.100.9", "true", "", now.AddMonths(-3))
-                + Row("stopped", D(now.AddMonths(-5)), "198.51.100.10", "false", D(now.AddYears(1)), now.AddMonths(-5)));
+                + Row("stopped", D(now.AddMonths(-5)), "198.51.100.10", "false", D(now.AddYears(1)), now.AddMonths(-5))
+                + Row("plus", D(now.AddMonths(-5)), "198.51.100.11", "true", D(now.AddYears(1)), now.AddMonths(-5), "Pass+word=1"));
 
             string stub = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs/lookup_server.py"));
             _server = Process.Start(new ProcessStartInfo("python3", "\"" + stub + "\" \"" + _accounts + "\"") { UseShellExecute = false });
@@ -49,13 +51,14 @@ namespace IPviaEmailClient.Tests
     public class LookupTests : IClassFixture<LookupServer>
     {
         [Theory]
-        [InlineData("paid", "198.51.100.7")]
-        [InlineData("trial", "198.51.100.8")]
-        public void AccountInForceShowsIpPortAndRemoteTime(string user, string ip)
+        [InlineData("paid", "198.51.100.7", "Password1")]
+        [InlineData("trial", "198.51.100.8", "Password1")]
+        [InlineData("plus", "198.51.100.11", "Pass+word=1")]
+        public void AccountInForceShowsIpPortAndRemoteTime(string user, string ip, string password)
         {
             using (var main = Ui.OpenMain())
             {
-                string shown = Ui.Lookup(main, user, "Password1");
+                string shown = Ui.Lookup(main, user, password);
                 Assert.Contains(ip + "        - Port: 5900 -", shown);
                 Assert.Contains("Remote computer date (year-month-day) time: " + DateTime.Now.ToString("yyyy-MM-dd"), shown);
             }
@@ -68,6 +71,23 @@ namespace IPviaEmailClient.Tests
         {
             using (var main = Ui.OpenMain())
                 Assert.Equal(" User Id not found\r\n or password wrong.", Ui.Lookup(main, user, password));
+        }
+
+        [Fact]
+        public void EnterPressedAgainDuringLookupRunsItOnce()
+        {
+            using (var main = Ui.OpenMain())
+            {
+                Ui.Find<TextBox>(main, "txtUserId").Text = "paid";
+                var password = Ui.Find<TextBox>(main, "txtPassword");
+                password.Text = "Password1";
+                var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+                keyDown.Invoke(password, new object[] { new KeyEventArgs(Keys.Return) });
+                keyDown.Invoke(password, new object[] { new KeyEventArgs(Keys.Return) });
+                var enter = Ui.Find<Button>(main, "btnEnter");
+                Ui.PumpUntil(() => enter.Visible);
+                Assert.Contains("198.51.100.7", Ui.Find<TextBox>(main, "txtRisultati").Text);
+            }
         }
 
         [Fact]

@@ -55,13 +55,13 @@ namespace IPviaEmailClient.Tests
             return Find<TextBox>(main, "txtRisultati").Text;
         }
 
-        /// <summary>Watches for a modal dialog of type T, hands it to inspect, then closes it.</summary>
-        public static System.Windows.Forms.Timer CloseWhenShown<T>(Action<T> inspect) where T : Form
+        /// <summary>Watches for a modal dialog of type T (or of the type named, such as MessageBoxForm), hands it to inspect, then closes it.</summary>
+        public static System.Windows.Forms.Timer CloseWhenShown<T>(Action<T> inspect, string typeName = null) where T : Form
         {
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
                 if (dialog == null) return;
                 timer.Stop();
                 inspect(dialog);
