@@ -175,8 +175,9 @@ namespace IPviaEmailClient
         if ( System.IO.File.Exists(strFileDato))
           System.IO.File.Copy(strFileDato, currentFolderPath + "\\ipviaemailclient.dat", true);
 
-        if (System.IO.File.Exists(strCurPath + "\\ipviaemailclient.pas"))
-          System.IO.File.Copy(strCurPath + "\\ipviaemailclient.pas", currentFolderPath + "\\ipviaemailclient.pas", true);
+        String strFileUserId = strCurPath + "\\ipviaemailclient.pas";
+        if (System.IO.File.Exists(strFileUserId))
+          System.IO.File.Copy(strFileUserId, currentFolderPath + "\\ipviaemailclient.pas", true);
 
         lblRisultato.Text = "IP via Email Client salvato con esito positivo.";
         lblRisultato.Visible = true;
