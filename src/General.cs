@@ -88,10 +88,9 @@ namespace IPviaEmailClient
 
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 CulturaSistemaRemoto = System.Globalization.CultureInfo.CreateSpecificCulture("it-IT");
-                String S1 = ex.Message;
                 return false;
             }
             finally
@@ -198,19 +197,16 @@ namespace IPviaEmailClient
                     return false;
                 }
             }
-            catch (WebException ex)
+            catch (WebException)
             {
-                String S1 = ex.Message;
                 IP = "Connessione assente";
 
                 FlagUsoCompleto = false;
 
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String S1 = ex.Message;
-
                 FlagUsoCompleto = false;
 
                 return false;
