@@ -363,7 +363,7 @@ namespace IPviaEmailClient {
         #region Criptaggio password
         private String CriptaPassword(String sPassword) {
             String sCriptata;
-            int i, j, k;
+            int i, j;
             int[] RandomArray = new int[1108];
 
             String sData = "";
@@ -378,21 +378,17 @@ namespace IPviaEmailClient {
                 }
             }
 
-            k = sData.Length;
-
             int pr = 108;  //peso della password
             String n1;
             String n2;
-            String sneb;
+            String sCarattereCriptato;
             sCriptata = "";
             for (j = 0; j <= sPassword.Length - 1; j++) {
                 n1 = sData.Substring(1108 * j, 110 + sData[pr]);
                 n2 = sData.Substring(1108 * j + sData[pr] + 1, 1108 * (j + 1) - (1108 * j + sData[pr] + 1 + 110));
                 char c2 = (char)(sPassword[j] + pr);
-                sneb = c2.ToString();
-                sCriptata += n1 + sneb + n2;
-
-                k = sCriptata.Length;
+                sCarattereCriptato = c2.ToString();
+                sCriptata += n1 + sCarattereCriptato + n2;
             }
             return sCriptata;
         }
