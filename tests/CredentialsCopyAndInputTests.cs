@@ -7,7 +7,7 @@ using Xunit;
 
 namespace IPviaEmailClient.Tests
 {
-    public class LocalJobsTests
+    public class CredentialsCopyAndInputTests
     {
         static readonly string Dat = Path.Combine(Application.StartupPath, "ipviaemailclient.dat");
         static readonly string Pas = Path.Combine(Application.StartupPath, "ipviaemailclient.pas");
