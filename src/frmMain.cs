@@ -37,8 +37,6 @@ namespace IPviaEmailClient {
 
         private Cursor _crs;
 
-        private char _char;
-
         #endregion
 
         #endregion
@@ -314,20 +312,6 @@ namespace IPviaEmailClient {
         private void txtPassword_TextChanged(object sender, EventArgs e) {
             errorProviderMain.Clear();
             _blnPasswordIsInvalid = txtPassword.Text.Any(c => c > 'z' || c < '+');
-        }
-
-        private void txtPassword_KeyPress(object sender, KeyPressEventArgs e) {
-            _char = e.KeyChar;
-
-            if (_char == 22) {
-                return;
-            }
-
-            if (_char > 'z' || e.KeyChar < '+') {
-                if (_char != 8 && _char != '\x000d') {
-                    _blnPasswordIsInvalid = true;
-                }
-            }
         }
 
         private void txtPassword_Validated(object sender, EventArgs e) {

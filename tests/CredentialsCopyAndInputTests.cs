@@ -115,9 +115,7 @@ namespace IPviaEmailClient.Tests
                 Assert.Equal("Password need at least 8 characters.", errors.GetError(password));
                 Assert.Equal("The User ID must be at least three characters.", errors.GetError(user));
 
-                password.Text = "longenough";
-                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(password, new object[] { new KeyPressEventArgs('!') });
+                password.Text = "longenough!";
                 enter.PerformClick();
                 Assert.True(enter.Visible);
                 main.ValidateChildren();

@@ -74,13 +74,15 @@ namespace IPviaEmailClient.Tests
         }
 
         [Fact]
-        public void EnterPressedAgainDuringLookupRunsItOnce()
+        public void ReturnAfterEscapeRunsTheLookupOnce()
         {
             using (var main = Ui.OpenMain())
             {
                 Ui.Find<TextBox>(main, "txtUserId").Text = "paid";
                 var password = Ui.Find<TextBox>(main, "txtPassword");
                 password.Text = "Password1";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(password, new object[] { new KeyPressEventArgs((char)Keys.Escape) });
                 var keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
                 keyDown.Invoke(password, new object[] { new KeyEventArgs(Keys.Return) });
                 keyDown.Invoke(password, new object[] { new KeyEventArgs(Keys.Return) });
